@@ -14,8 +14,9 @@ public class ScrollUV : MonoBehaviour
  
     public void Update()
     {
-        // Offsets grow without bound with Time.time and are not applied to anything here.
+        // Offsets grow without bound with Time.time and scroll the texture.
         float offsetX = Time.time * scrollSpeed_X;
         float offsetY = Time.time * scrollSpeed_Y;
+        GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offsetX, offsetY);
     }
 }
