@@ -14,12 +14,11 @@ public class GenerateRainbow : MonoBehaviour
     /// </summary>
     public void New () 
     {
-        var b = true;
         LineRenderer lineRenderer= GetComponent(typeof(LineRenderer)) as LineRenderer;
         lineRenderer.SetVertexCount(segments);
         for (float i = 0; i < segments; i+= 1)
         {
-            if (curveTypeA == b)
+            if (curveTypeA)
                 lineRenderer.SetPosition((int)i, new Vector3(0, i * ySpacing, i * i * zSpacing));
             else
                 lineRenderer.SetPosition((int)i, new Vector3(0, -1 * i * (i - segments) / (3 * segments) * ySpacing, i * zSpacing));
