@@ -15,15 +15,15 @@ public class changeTerrin : MonoBehaviour {
 	}
 
 	void Awake(){
-		int x = PlayerPrefs.GetInt ("Levelno", 1);
-		if(x <=15){
+		int level = PlayerPrefs.GetInt ("Levelno", 1);
+		if(level <=15){
 			// Level 1 maps to element 0, so ref_level needs at least 15 entries.
-			ref_level [x - 1].SetActive (true);
+			ref_level [level - 1].SetActive (true);
 		}
 
 		// Odd levels get the second look and even levels the first; levels above 15 match no case,
 		// so the terrain keeps its current textures.
-		switch(x)
+		switch(level)
 		{
 		case 1		:CreateTerrain2 (); break;
 		case 2		:CreateTerrain1 (); break;
